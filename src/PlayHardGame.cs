@@ -45,7 +45,7 @@ public class PlayHardGame : MonoBehaviour
     /// while it is 2.
     /// </summary>
     public GameObject crossTurn, circleTurn;
-    public Stats stat;
+    public StatsSingle stat;
 
     // Start is called before the first frame update
     void Start()
